@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine (UnityEngine): only what the game scripts call.
+namespace UnityEngine
+{
+    public class GUITexture : Behaviour
+    {
+        public Rect pixelInset;
+
+        public Rect GetScreenRect() => pixelInset;
+    }
+}

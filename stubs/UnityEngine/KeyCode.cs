@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine (UnityEngine): only what the game scripts call.
+namespace UnityEngine
+{
+    public enum KeyCode
+    {
+        Space,
+        UpArrow,
+        DownArrow,
+        RightArrow,
+        LeftArrow,
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine (UnityEngine): only what the game scripts call.
+namespace UnityEngine
+{
+    public class Sprite : Object
+    {
+    }
+}

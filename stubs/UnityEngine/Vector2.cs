@@ -1,0 +1,16 @@
+// Stand-in for the Unity engine (UnityEngine): only what the game scripts call.
+namespace UnityEngine
+{
+    public struct Vector2
+    {
+        public float x, y;
+
+        public Vector2(float x, float y)
+        {
+            this.x = x;
+            this.y = y;
+        }
+
+        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
+    }
+}
