@@ -115,6 +115,9 @@ public class MenuTests : GameTest
         Assert.True(menu.Dinosaurs[1].activeSelf);
         Assert.False(menu.Dinosaurs[0].activeSelf);
         Assert.False(menu.PlayBtn.activeSelf);
+        Play.Click(menu.Upgrade_Ui, "PrevDino");
+        Assert.True(menu.PlayBtn.activeSelf);
+        Play.Click(menu.Upgrade_Ui, "NextDino");
 
         Play.Click(menu.Upgrade_Ui, "lockbtn");
         Assert.Equal("false", PlayerPrefs.GetString(MyGameprefs.UnLckDino2));
