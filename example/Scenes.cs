@@ -39,6 +39,7 @@ public static class Scenes
         SceneManager.Register("Menu", Menu);
         SceneManager.Register("Loading", () => Add<Loading_RS>("Loading", null));
         SceneManager.Register("GamePlay", GamePlay);
+        SceneManager.Register("Forest_Final", Forest);
     }
 
     static GameObject Obj(string name, GameObject parent, bool active = true)
@@ -73,6 +74,7 @@ public static class Scenes
         menu.MenuBg = Obj("MenuBg", null);
 
         menu.Menu_Ui = Page("Menu_Ui", null, true, "MenuPlay", "charaselect", "set_btn", "Store_btn", "WatchVideo", "AchievementBtn", "LeaderboardBtn", "MoreGamesBtn");
+        menu.Menu_Ui.transform.Find("MenuPlay").gameObject.AddComponent<PingPong>();
         menu.Menu_Ui.AddComponent<Menupage>().CoinsLabel = Add<Text>("Coins", menu.Menu_Ui).gameObject;
         Page("Popup", menu.Menu_Ui, false, "CloseOBj");
         menu.Settings_Ui = Page("Settings_Ui", null, false, "Back_btn");
@@ -147,6 +149,8 @@ public static class Scenes
         tasks.BearRadars = Radar("Bear", 0, -200);
         tasks.CowRadars = Radar("Cow", 300, 0);
 
+        Add<RotationHelper>("FanBlades", manager).multiplier = 2;
+
         DinoController dino = Add<DinoController>("Player", null);
         dino.gameObject.AddComponent<Rigidbody>();
         dino.Sound_FootStep = Add<AudioSource>("FootStep", dino.gameObject).gameObject;
@@ -164,6 +168,20 @@ public static class Scenes
             spawn.transform.position = new Vector3(40 * i, 0, 20);
             spawn.transform.rotation = Quaternion.Euler(0, 15 * i + 30, 0);
         }
+    }
+
+    // The forest level: dino 0 with its controller and collider, and the level's goals.
+    static void Forest()
+    {
+        ForestTaskScript goals = Add<ForestTaskScript>("GameManager", null);
+        goals.Count_Stag = 2;
+        goals.Count_Tree = 1;
+
+        DinoCtrl_F control = Add<DinoCtrl_F>("Player", null);
+        control.gameObject.AddComponent<Rigidbody>();
+        control.MyDino = new[] { Obj("Dino1", control.gameObject, false) };
+        control.MyDino[0].AddComponent<Animation>();
+        control.gameObject.AddComponent<DinoCollider_F>().Text_ScoreInGame = Add<GUIText>("Score", null);
     }
 
     // One mission marker: the icon, and the pointer whose child's child is the arrow.

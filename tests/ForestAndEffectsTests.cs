@@ -1,26 +1,10 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class ForestAndEffectsTests : GameTest
 {
-    // A forest scene: dino 0 with its controller and collider, and the level's goals.
-    static void Forest()
-    {
-        GameObject player = new GameObject("Player");
-        player.AddComponent<Rigidbody>();
-        DinoCtrl_F control = player.AddComponent<DinoCtrl_F>();
-        control.MyDino = new[] { new GameObject("Dino") };
-        control.MyDino[0].transform.parent = player.transform;
-        control.MyDino[0].AddComponent<Animation>();
-        player.AddComponent<DinoCollider_F>().Text_ScoreInGame = player.AddComponent<GUIText>();
-        ForestTaskScript goals = new GameObject("Goals").AddComponent<ForestTaskScript>();
-        goals.Count_Stag = 2;
-        goals.Count_Tree = 1;
-    }
-
     static GameObject Target(string tag, bool withBody)
     {
         GameObject target = new GameObject(tag) { tag = tag };
@@ -33,8 +17,7 @@ public class ForestAndEffectsTests : GameTest
     [Fact]
     public void ForestDriving_CrossFadesTheClips()
     {
-        SceneManager.Register("Forest", Forest);
-        Play.Load("Forest");
+        Play.Load("Forest_Final");
         Animation clips = DinoCtrl_F.myScript.MyDino[0].GetComponent<Animation>();
         Input.SetMouseButton(0, true);
         Input.SetAxis("Vertical", 0.5f);
@@ -55,8 +38,7 @@ public class ForestAndEffectsTests : GameTest
     [Fact]
     public void ForestScoring_CountsGoals_CompletesOnEveryGoal_AndLetsBodiesGo()
     {
-        SceneManager.Register("Forest", Forest);
-        Play.Load("Forest");
+        Play.Load("Forest_Final");
         DinoCollider_F hits = DinoCollider_F.myScript;
         ForestTaskScript goals = ForestTaskScript.myScript;
 
@@ -81,22 +63,19 @@ public class ForestAndEffectsTests : GameTest
     [Fact]
     public void PingPongPulsesAfterItsDelay_AndRotationHelperSpinsAboutX()
     {
-        Transform pulse = null, spinner = null;
-        SceneManager.Register("Effects", () =>
-        {
-            pulse = new GameObject("Pulse").AddComponent<PingPong>().transform;
-            RotationHelper spin = new GameObject("Spinner").AddComponent<RotationHelper>();
-            spin.multiplier = 2;
-            spinner = spin.transform;
-        });
-        Play.Load("Effects");
+        StartLevel(1);
+        Transform spinner = GamePlayScript.mee.transform.Find("FanBlades");
         Vector3 up = spinner.rotation * Vector3.up;
 
         Play.Frames(0.9f);
-        Assert.Equal(1f, pulse.localScale.x);
         Vector3 turned = spinner.rotation * Vector3.up;
         Assert.Equal(18, Math.Acos(up.x * turned.x + up.y * turned.y + up.z * turned.z) * 180 / Math.PI, 1);
         Assert.Equal(0f, turned.x, 4);
+
+        Play.Load("Menu");
+        Transform pulse = menu.Menu_Ui.transform.Find("MenuPlay");
+        Play.Frames(0.9f);
+        Assert.Equal(1f, pulse.localScale.x);
 
         float[] scales = new float[16];
         for (int i = 0; i < scales.Length; i++)
