@@ -170,12 +170,20 @@ public static class Scenes
         }
     }
 
-    // The forest level: dino 0 with its controller and collider, and the level's goals.
+    // The forest level: dino 0 with its controller and collider, the level's goals and its targets.
     static void Forest()
     {
         ForestTaskScript goals = Add<ForestTaskScript>("GameManager", null);
         goals.Count_Stag = 2;
         goals.Count_Tree = 1;
+        // The animals the dino hits, one stag more than the goal, and a tree that stands until hit.
+        for (int i = 1; i <= 3; i++)
+        {
+            GameObject stag = Obj("Stag" + i, goals.gameObject);
+            stag.tag = "Stag";
+            stag.AddComponent<Rigidbody>();
+        }
+        Obj("Tree1", goals.gameObject).tag = "Tree";
 
         DinoCtrl_F control = Add<DinoCtrl_F>("Player", null);
         control.gameObject.AddComponent<Rigidbody>();

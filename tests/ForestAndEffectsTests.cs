@@ -5,11 +5,9 @@ using Xunit;
 
 public class ForestAndEffectsTests : GameTest
 {
-    static GameObject Target(string tag, bool withBody)
+    static GameObject Hit(string name)
     {
-        GameObject target = new GameObject(tag) { tag = tag };
-        if (withBody)
-            target.AddComponent<Rigidbody>();
+        GameObject target = ForestTaskScript.myScript.transform.Find(name).gameObject;
         DinoCollider_F.myScript.gameObject.SendMessage("OnCollisionEnter", new Collision(target));
         return target;
     }
@@ -42,15 +40,15 @@ public class ForestAndEffectsTests : GameTest
         DinoCollider_F hits = DinoCollider_F.myScript;
         ForestTaskScript goals = ForestTaskScript.myScript;
 
-        Target("Stag", true);
-        Target("Stag", true);
+        Hit("Stag1");
+        Hit("Stag2");
         Assert.Equal(2, goals.TargetCountDone);
         Assert.False(hits.Is_LeveComplete);
-        Assert.Equal("SecondHit", Target("Stag", true).tag);
+        Assert.Equal("SecondHit", Hit("Stag3").tag);
         Assert.Equal(2, goals.TargetCountDone);
         Assert.Equal(150, hits.ScoreInGame);
 
-        GameObject tree = Target("Tree", false);
+        GameObject tree = Hit("Tree1");
         Assert.Equal(3, goals.TargetCountDone);
         Assert.True(hits.Is_LeveComplete);
         Assert.NotNull(tree.GetComponent<Rigidbody>());
