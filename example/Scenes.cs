@@ -176,7 +176,8 @@ public static class Scenes
         ForestTaskScript goals = Add<ForestTaskScript>("GameManager", null);
         goals.Count_Stag = 2;
         goals.Count_Tree = 1;
-        // The animals the dino hits, one stag more than the goal, and a tree that stands until hit.
+        // The animals the dino hits, one stag more than the goal, and a tree and an Apatosaurus that
+        // stand until hit.
         for (int i = 1; i <= 3; i++)
         {
             GameObject stag = Obj("Stag" + i, goals.gameObject);
@@ -184,6 +185,7 @@ public static class Scenes
             stag.AddComponent<Rigidbody>();
         }
         Obj("Tree1", goals.gameObject).tag = "Tree";
+        Obj("Apatosaurus1", goals.gameObject).tag = "DinoChild1";
 
         DinoCtrl_F control = Add<DinoCtrl_F>("Player", null);
         control.gameObject.AddComponent<Rigidbody>();

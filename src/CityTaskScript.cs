@@ -221,7 +221,7 @@ public class CityTaskScript : MonoBehaviour
 			// The tick objects come from slots 0 and up of GamePlayScript.mee.MissionsObj_ui, so
 			// that array needs as many entries as this level has goals.
 			TickObj_OilTankers = GamePlayScript.mee.MissionsObj_ui[0].gameObject;
-			TickObj_Hydrant = GamePlayScript.mee.MissionsObj_ui[1].gameObject;
+			TickObj_damage = GamePlayScript.mee.MissionsObj_ui[1].gameObject;
 		}
 
 		// 2 stags + 2 zebras + 1 Prasaaurolophs = 5 targets, with no damage goal.
@@ -280,7 +280,7 @@ public class CityTaskScript : MonoBehaviour
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.oilTank_image);
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Hydrant_image);
             TickObj_OilTankers = GamePlayScript.mee.MissionsObj_ui[0].gameObject;
-			TickObj_Hydrant = GamePlayScript.mee.MissionsObj_ui[1].gameObject;
+			TickObj_damage = GamePlayScript.mee.MissionsObj_ui[1].gameObject;
 		}
 
         // 4 oil tankers + 1 damage goal = 5. Slot 1 is the damage tick, shown with the hydrant

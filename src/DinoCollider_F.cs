@@ -62,9 +62,8 @@ public class DinoCollider_F : MonoBehaviour
     }
     void OnCollisionEnter(Collision Obj)
     {
-        // DinoChild1 is retagged here, so the DinoChild1 scoring block further down never runs for
-        // the same contact. This retag has no score attached.
-        if (Obj.gameObject.tag == "DinoChild1")
+        // DinoChild4 has no goal: it is knocked loose and retagged with no score attached.
+        if (Obj.gameObject.tag == "DinoChild4")
         {
             if (Obj.gameObject.GetComponent<Rigidbody>() == null)
             {
@@ -91,7 +90,7 @@ public class DinoCollider_F : MonoBehaviour
                      if (ForestTaskScript.myScript.Count_Tree > 0 && Count_Tree <= ForestTaskScript.myScript.Count_Tree)
                         {
                             ForestTaskScript.myScript.TargetCountDone ++;
-                        
+                            TargetCheck();
                         }
                     Obj.gameObject.tag = "SecondHit";
                 }

@@ -196,6 +196,7 @@ public class DinoController : MonoBehaviour
         }
         if (CrossPlatformInput.GetButtonDown("Jump") == true)
         {
+            JumpUp();
             Is_Jump = true;
         }
      
@@ -224,7 +225,7 @@ public class DinoController : MonoBehaviour
     void WalkForward()
     {
 
-        transform.Translate(0.9f * MoveDir * Time.deltaTime);
+        transform.Translate(0.9f * MoveDir * Time.deltaTime, Space.World);
         if (!Is_Jump)
         {
 
@@ -239,7 +240,7 @@ public class DinoController : MonoBehaviour
     /// </summary>
     void RunForward()
     {
-        transform.Translate(Forward_speed * 1.5f * MoveDir * Time.deltaTime);
+        transform.Translate(Forward_speed * 1.5f * MoveDir * Time.deltaTime, Space.World);
         if (!Is_Jump)
         {
             // Dino index 3 never gets the Run state and keeps showing its walk animation.
@@ -252,7 +253,7 @@ public class DinoController : MonoBehaviour
 
     void WalkBackward()
     {
-        transform.Translate(0.5f * MoveDir * Time.deltaTime);
+        transform.Translate(0.5f * MoveDir * Time.deltaTime, Space.World);
 
         MyDino[DinoCount].gameObject.GetComponent<Dino_Obj>().dinoState = Dino_Obj.DinoState.Walk;
     }
@@ -279,9 +280,7 @@ public class DinoController : MonoBehaviour
 
     void MoveRight(int _rot = 70)
     {
-        // Right turns use twice the left factor: at stick 1 this is 60 degrees per second against
-        // 30.
-        RotateSpeed = HorizontalForce * 60f;
+        RotateSpeed = HorizontalForce * 30f;
         if (!IsForward)
         {
             transform.Rotate(new Vector3(0f, (-RotateSpeed) * Time.deltaTime, 0f));

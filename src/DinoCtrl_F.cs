@@ -91,6 +91,7 @@ public class DinoCtrl_F : MonoBehaviour {
 		
         if (CrossPlatformInput.GetButtonDown("Jump") == true)
         {
+            JumpUp();
             Is_Jump = true;
         }
         //END MAIN
@@ -119,10 +120,10 @@ public class DinoCtrl_F : MonoBehaviour {
 	void WalkForward()
 	{
 		
-		transform.Translate (0.75f * MoveDir * Time.deltaTime);
+		transform.Translate (0.75f * MoveDir * Time.deltaTime, Space.World);
 		if (!Is_Jump)
 		{
-			
+			MyDino[DinoCount].gameObject.GetComponent<Animation>()["WalkNew"].speed = 1;
 			MyDino[DinoCount].gameObject.GetComponent<Animation>().CrossFade ("WalkNew");
 
 		}
@@ -131,7 +132,7 @@ public class DinoCtrl_F : MonoBehaviour {
 
 	void RunForward()
 	{
-        transform.Translate (1.25f * MoveDir * Time.deltaTime);
+        transform.Translate (1.25f * MoveDir * Time.deltaTime, Space.World);
 		if (!Is_Jump) 
 		{
 			if (DinoCount != 3) {
@@ -143,10 +144,9 @@ public class DinoCtrl_F : MonoBehaviour {
 	
 	void WalkBackward()
 	{
-		transform.Translate (0.5f * MoveDir * Time.deltaTime);
+		transform.Translate (0.5f * MoveDir * Time.deltaTime, Space.World);
 		MyDino[DinoCount].gameObject.GetComponent<Animation>().CrossFade ("WalkNew");
-        // Reversing the WalkNew speed to -1 is never undone in the shown code, so later forward
-        // walks also play WalkNew backward.
+        // WalkNew plays backward here; WalkForward sets its speed back to 1.
         MyDino[DinoCount].gameObject.GetComponent<Animation>()["WalkNew"].speed = -1;
 
     }

@@ -359,14 +359,15 @@ public class MenuScript : MonoBehaviour {
 			_Obj.transform.parent.gameObject.SetActive(false);
 			
 			
-			// Coming from the no-cash popup, the popup is not recorded; instead the page under it,
-			// the last history entry, is hidden so the store replaces it and back returns there.
+			// Coming from the no-cash popup, the popup is not recorded; instead the dino page under
+			// it is hidden and recorded, so the store replaces it and back returns there.
 			if (_Obj.transform.parent.name != "NoCashPop") {
 				lastPage_opened.Add(_Obj.transform.parent.gameObject);
  
 			} else {
 				Debug.Log(lastPage_opened.Count+ " count ") ;
-				lastPage_opened[(lastPage_opened.Count - 1)].gameObject.SetActive(false);
+				Upgrade_Ui.SetActive(false);
+				lastPage_opened.Add(Upgrade_Ui);
 			}
 
 			StoreIn();

@@ -18,7 +18,7 @@ public class PauseScript : MonoBehaviour {
             LeftHandToggle.isOn = true;
             rightHandToggle.isOn = false;
             DinoController.UpdateJoystickPos();
-
+            controllsIndex = 1;
 
         }
        else if (PlayerPrefs.GetInt(MyGameprefs.LeftHandControls) == 1)
@@ -27,7 +27,7 @@ public class PauseScript : MonoBehaviour {
             rightHandToggle.isOn = true;
             LeftHandToggle.isOn = false;
             DinoController.UpdateJoystickPos();
-
+            controllsIndex = 0;
         }
     }
 
@@ -35,8 +35,8 @@ public class PauseScript : MonoBehaviour {
     {
         Debug.Log("int is in change control : " + PlayerPrefs.GetInt(MyGameprefs.LeftHandControls));
         Debug.Log("Value : "+ controllsIndex);
-        // The layout chosen depends only on controllsIndex, which starts at 0 and flips on every
-        // call, so successive calls alternate left, right, left.
+        // The layout chosen depends only on controllsIndex, which OnEnable sets to the other hand
+        // than the saved one and which flips on every call, so successive calls alternate.
         if(  controllsIndex == 0)
         {
             

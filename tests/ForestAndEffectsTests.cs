@@ -28,9 +28,16 @@ public class ForestAndEffectsTests : GameTest
         Input.SetAxis("Vertical", -0.5f);
         Play.Frames(Play.Frame);
         Assert.Equal(-1f, clips["WalkNew"].speed);
+        Input.SetAxis("Vertical", 0.5f);
+        Play.Frames(Play.Frame);
+        Assert.Equal(1f, clips["WalkNew"].speed);
         Input.ResetInputAxes();
         Play.Frames(Play.Frame);
         Assert.True(clips.IsPlaying("IdleNew"));
+
+        Input.PressButton("Jump");
+        Play.Frames(Play.Frame);
+        Assert.Equal(3000f, DinoCtrl_F.myScript.GetComponent<Rigidbody>().velocity.y);
     }
 
     [Fact]
@@ -56,6 +63,23 @@ public class ForestAndEffectsTests : GameTest
         Assert.NotNull(tree.GetComponent<Rigidbody>());
         Play.Frames(0.2f);
         Assert.Null(tree.GetComponent<Rigidbody>());
+    }
+
+    [Fact]
+    public void ForestScoring_InModeOne_AnApatosaurusGoalAndATreeLast_CompleteTheLevel()
+    {
+        PlayerPrefs.SetInt(MyGameprefs.GameMode, 1);
+        Play.Load("Forest_Final");
+        ForestTaskScript goals = ForestTaskScript.myScript;
+        goals.Count_Stag = 0;
+        goals.Count_Apatosaurus = 1;
+
+        Hit("Apatosaurus1");
+        Assert.Equal(1, DinoCollider_F.myScript.Count_Apatosaurus);
+        Assert.Equal(1, goals.TargetCountDone);
+        Assert.False(DinoCollider_F.myScript.Is_LeveComplete);
+        Hit("Tree1");
+        Assert.True(DinoCollider_F.myScript.Is_LeveComplete);
     }
 
     [Fact]

@@ -35,6 +35,16 @@ public class GamePlayTests : GameTest
         Assert.False(tasks.stagRadars[0].activeSelf);
     }
 
+    [Theory]
+    [InlineData(3)]
+    [InlineData(7)]
+    public void Mission_DamageGoal_TicksInTheDamageSlot(int level)
+    {
+        StartLevel(level);
+        Assert.Same(GamePlayScript.mee.MissionsObj_ui[1], CityTaskScript.myScript.TickObj_damage);
+        Assert.Null(CityTaskScript.myScript.TickObj_Hydrant);
+    }
+
     [Fact]
     public void Mission_Level14_SwitchesOnItsFourRadarGroups()
     {
@@ -93,6 +103,17 @@ public class GamePlayTests : GameTest
         Assert.Equal(spawn.position.x + 4.5f, dino.transform.position.x, 3);
         Assert.Equal(spawn.position.z, dino.transform.position.z, 3);
         Assert.Equal(Dino_Obj.DinoState.Walk, dino.MainDino_player.dinoState);
+        // Turned left at 30 degrees a second, it walks the way it faces.
+        Input.SetAxis("Horizontal", -1);
+        Play.Frames(1);
+        Vector3 facing = dino.transform.rotation * Vector3.right;
+        Assert.Equal(0.5f, facing.z, 3);
+        Input.SetAxis("Horizontal", 0);
+        Vector3 from = dino.transform.position;
+        Play.Frames(Play.Frame);
+        Vector3 walked = (dino.transform.position - from).normalized;
+        Assert.Equal(facing.x, walked.x, 3);
+        Assert.Equal(facing.z, walked.z, 3);
         Stick(0.8f);
         Play.Frames(Play.Frame);
         Assert.Equal(Dino_Obj.DinoState.Run, dino.MainDino_player.dinoState);
@@ -112,6 +133,12 @@ public class GamePlayTests : GameTest
         Input.SetKey(KeyCode.Space, true);
         Play.Frames(Play.Frame);
         Assert.Equal(6000f, body.velocity.y);
+        // The on-screen jump button jumps too, once its flag has dropped.
+        Input.SetKey(KeyCode.Space, false);
+        Play.Frames(1);
+        Input.PressButton("Jump");
+        Play.Frames(Play.Frame);
+        Assert.Equal(9000f, body.velocity.y);
 
         GameObject wall = new GameObject("Wall") { tag = "Wall" };
         GameObject tree = new GameObject("Tree") { tag = "Tree" };
@@ -145,6 +172,14 @@ public class GamePlayTests : GameTest
             Assert.Equal(hand == 1, game.rightJoyStick.activeSelf);
             Assert.Same(hand == 0 ? game.leftJoyStick : game.rightJoyStick, DinoController.Joystick);
         }
+
+        // Saved left: the first tap on the pause page chooses the right hand.
+        Play.Load("GamePlay");
+        pause = GamePlayScript.mee.transform.Find("PausePage").GetComponent<PauseScript>();
+        pause.gameObject.SetActive(true);
+        pause.ToggleChanged(true);
+        Assert.Equal(1, PlayerPrefs.GetInt(MyGameprefs.LeftHandControls));
+        Assert.True(pause.rightHandToggle.isOn);
     }
 
     [Fact]

@@ -53,19 +53,21 @@ public class MenuTests : GameTest
         Assert.False(menu.Upgrade_Ui.activeSelf);
         Assert.Empty(menu.lastPage_opened);
 
-        // The store from the no-cash popup: the popup is not recorded, and back returns to the page
-        // last recorded.
+        // The store from the no-cash popup: the popup is not recorded, the dino page under it is,
+        // and back returns to the dino page.
         Play.Click(menu.Menu_Ui, "MenuPlay");
         Play.Click(menu.Upgrade_Ui, "NextDino");
         Play.Click(menu.Upgrade_Ui, "DinoBuy");
         Play.Click(menu.Nocash_Ui, "Store_btn");
         Assert.False(menu.Nocash_Ui.activeSelf);
         Assert.False(menu.Menu_Ui.activeSelf);
+        Assert.False(menu.Upgrade_Ui.activeSelf);
         Assert.True(menu.Store_Ui.activeSelf);
-        Assert.Single(menu.lastPage_opened);
+        Assert.Equal(new[] { menu.Menu_Ui, menu.Upgrade_Ui }, menu.lastPage_opened);
         Play.Click(menu.Store_Ui, "Back_btn");
         Assert.False(menu.Store_Ui.activeSelf);
-        Assert.True(menu.Menu_Ui.activeSelf);
+        Assert.True(menu.Upgrade_Ui.activeSelf);
+        Assert.False(menu.Menu_Ui.activeSelf);
     }
 
     [Fact]
