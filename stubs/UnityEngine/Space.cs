@@ -4,6 +4,5 @@ namespace UnityEngine
     public enum Space
     {
         World,
-        Self,
     }
 }

@@ -44,8 +44,8 @@ namespace UnityEngine
 
         public Transform Find(string childName) => children.Find(c => c.name == childName);
 
-        public void Translate(Vector3 translation, Space relativeTo = Space.Self) =>
-            position += relativeTo == Space.World ? translation : rotation * translation;
+        // The scripts move only in world space.
+        public void Translate(Vector3 translation, Space relativeTo) => position += translation;
 
         public void Rotate(Vector3 eulers) => localRotation = localRotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z);
 
