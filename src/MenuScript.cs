@@ -99,7 +99,7 @@ public class MenuScript : MonoBehaviour {
 	public bool upgradeactive;
 	void Start () {
         
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
         
 		if (!PlayerPrefs.HasKey(MyGameprefs.UnLckDino1))
 		{
