@@ -103,7 +103,7 @@ public class DinoCollider_F : MonoBehaviour
                 ScoreInGame = ScoreInGame + 50;
                 Count_Stag = Count_Stag + 1;
                  // The push follows the dino's current MoveDir, so a standing dino gives no push.
-                 Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 50);
+                 Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 50);
                  // Score text and TargetCheck update only inside this branch. Hits beyond the goal
                  // add to ScoreInGame without refreshing the display.
                  if (ForestTaskScript.myScript.Count_Stag > 0 && Count_Stag <= ForestTaskScript.myScript.Count_Stag)
@@ -121,7 +121,7 @@ public class DinoCollider_F : MonoBehaviour
             {
                 ScoreInGame = ScoreInGame + 100;
                 Count_Zebra = Count_Zebra + 1;
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                  if (ForestTaskScript.myScript.Count_Zebra > 0 && Count_Zebra <= ForestTaskScript.myScript.Count_Zebra)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -136,7 +136,7 @@ public class DinoCollider_F : MonoBehaviour
             {
                 ScoreInGame = ScoreInGame + 100;
                 Count_Sheep = Count_Sheep + 1;
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                 if (ForestTaskScript.myScript.Count_Sheep > 0 && Count_Sheep <= ForestTaskScript.myScript.Count_Sheep)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -167,7 +167,7 @@ public class DinoCollider_F : MonoBehaviour
             {
                 ScoreInGame = ScoreInGame + 100;
                 Count_Prasaaurolophs = Count_Prasaaurolophs + 1;
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                 if (ForestTaskScript.myScript.Count_Prasaaurolophs > 0 && Count_Prasaaurolophs <= ForestTaskScript.myScript.Count_Prasaaurolophs)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -198,7 +198,7 @@ public class DinoCollider_F : MonoBehaviour
             {
                 ScoreInGame = ScoreInGame + 100;
                 Count_Ankylosaurus = Count_Ankylosaurus + 1;
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                 if (ForestTaskScript.myScript.Count_Ankylosaurus > 0 && Count_Ankylosaurus <= ForestTaskScript.myScript.Count_Ankylosaurus)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -230,7 +230,7 @@ public class DinoCollider_F : MonoBehaviour
             {
                 ScoreInGame = ScoreInGame + 100;
                 Count_Stegosaurus = Count_Stegosaurus + 1;
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                 if (ForestTaskScript.myScript.Count_Stegosaurus > 0 && Count_Stegosaurus <= ForestTaskScript.myScript.Count_Stegosaurus)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -264,7 +264,7 @@ public class DinoCollider_F : MonoBehaviour
             {
                 ScoreInGame = ScoreInGame + 100;
                 Count_Apatosaurus = Count_Apatosaurus + 1;
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                 if (ForestTaskScript.myScript.Count_Apatosaurus > 0 && Count_Apatosaurus <= ForestTaskScript.myScript.Count_Apatosaurus)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -280,7 +280,7 @@ public class DinoCollider_F : MonoBehaviour
             {
                 ScoreInGame = ScoreInGame + 100;
                 Count_Bear = Count_Bear + 1;
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                 
                 if (ForestTaskScript.myScript.Count_Bear > 0 && Count_Bear <= ForestTaskScript.myScript.Count_Bear)
                 {
@@ -297,7 +297,7 @@ public class DinoCollider_F : MonoBehaviour
                 ScoreInGame = ScoreInGame + 100;
                 Count_Cow = Count_Cow + 1;
 
-                Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * 30);
+                Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
                
                 if (ForestTaskScript.myScript.Count_Cow > 0 && Count_Cow <= ForestTaskScript.myScript.Count_Cow)
                 {
@@ -341,7 +341,7 @@ public class DinoCollider_F : MonoBehaviour
 
 
         obj.tag = "SecondHit";
-            obj.GetComponent<Rigidbody>().AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x, DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z) * speed);
+            obj.GetComponent<Rigidbody>().AddForce(DinoCtrl_F.myScript.DinoMovement * speed);
          Destroy(obj.GetComponent<Rigidbody>(), 3f);
 
     }
