@@ -211,8 +211,8 @@ public class CityTaskScript : MonoBehaviour
             // LevelTime is an int, so these give whole minutes and leftover seconds. For example
             // 180 gives 3 and 0, shown as "03 : 00". ToString("00") pads each part to at least two
             // digits.
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
             // Pictures are added in the same order as the MissionsObj_ui slots assigned below, so
             // picture n and slot n describe the same goal.
@@ -234,8 +234,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_Prasaaurolophs = 1;
 			TargetCount = 5;
             // 110 seconds gives 1 and 50, shown as "01 : 50".
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
             
 
@@ -258,8 +258,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_People = 10;
 			TargetCount = 10;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.People_image);
 			TickObj_People = GamePlayScript.mee.MissionsObj_ui[0].gameObject;
@@ -274,8 +274,8 @@ public class CityTaskScript : MonoBehaviour
 			TargetCount = 11;
 
             // 280 seconds gives 4 and 40, shown as "04 : 40".
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.oilTank_image);
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Hydrant_image);
@@ -293,8 +293,8 @@ public class CityTaskScript : MonoBehaviour
             Count_damage = 500;
             TargetCount = 5;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";          
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.oilTank_image);
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Hydrant_image);
@@ -314,8 +314,8 @@ public class CityTaskScript : MonoBehaviour
             Count_damage = 300;
             TargetCount = 6;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";         
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Tree_image);
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Boat_image);
@@ -334,8 +334,8 @@ public class CityTaskScript : MonoBehaviour
             Count_Busstation = 5;
             Count_damage = 600;
             TargetCount = 6;
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";          
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.busstation_image);
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Hydrant_image);
@@ -353,8 +353,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_Sheep = 5;
 			Count_Stag = 3;
 			TargetCount = 13;
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
            
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Zebra_image);
@@ -380,8 +380,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_damage = 500;
 			TargetCount = 6;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.school_image);
@@ -401,8 +401,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_fan = 10;
 			TargetCount = 30;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.oilTank_image);
@@ -425,8 +425,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_ElectrcBox = 5;
 			TargetCount = 20;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.vehicle_image);
@@ -448,8 +448,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_damage = 600;
 			TargetCount = 21;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
           
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.busstation_image);
@@ -472,8 +472,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_damage = 800;
 			TargetCount = 31;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.oilTank_image);
@@ -500,8 +500,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_Prasaaurolophs = 5;
 			TargetCount = 21;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
 
@@ -531,8 +531,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_People = 10;
 			TargetCount = 30;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.vehicle_image);
@@ -552,8 +552,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_People = 10;
 			Count_damage = 1500;
 			TargetCount = 21;
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
         
 
@@ -575,8 +575,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_fan = 10;
 			TargetCount = 30;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
           
@@ -601,8 +601,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_Prasaaurolophs = 5;
 			TargetCount = 28;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";           
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.sheep_image);
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.Stag_image);
@@ -630,8 +630,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_damage = 3500;
 			TargetCount = 66;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.busstation_image);
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.StreetLight_image);
@@ -653,8 +653,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_Prasaaurolophs = 7;
 			TargetCount = 32;
 
-            min = Mathf.CeilToInt(LevelTime) / 60;
-            sec = Mathf.CeilToInt(LevelTime) % 60;
+            min = LevelTime / 60;
+            sec = LevelTime % 60;
             LevelMissionpage.mee.MissionTime_txt.text = "Complete the Targets with in  <color=#FF0000FF> " + min.ToString("00") + " : " + sec.ToString("00") + "</color> minutes";
 
             LevelMissionpage.mee.MyLevelMissionSprite.Add(LevelMissionpage.mee.sheep_image);
