@@ -26,7 +26,7 @@ Console.WriteLine("Level played: " + PlayerPrefs.GetInt(MyGameprefs.Current1Leve
 Console.WriteLine("Scene: " + Engine.scene);
 Console.WriteLine("Mission: " + LevelMissionpage.mee.MissionTime_txt.text);
 Console.WriteLine("Mission row: " + LevelMissionpage.mee.Mission_texts[0].text + " (" + LevelMissionpage.mee.Mission_images[0].sprite.name + ")");
-Console.WriteLine(PlayArea.mYScript.Text_TargetCount.text);
+Console.WriteLine(PlayArea.myScript.Text_TargetCount.text);
 DinoController dino = DinoController.myScript;
 Console.WriteLine("Dino at " + dino.transform.position + ", " + dino.MainDino_player.dinoState);
 

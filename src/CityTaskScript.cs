@@ -674,7 +674,7 @@ public class CityTaskScript : MonoBehaviour
 
         // TargetCountDone is not reset here, so the counter shows whatever progress is already
         // stored next to the new total.
-        PlayArea.mYScript.Text_TargetCount.text ="Target   "+ myScript.TargetCountDone + " / " + myScript.TargetCount;
+        PlayArea.myScript.Text_TargetCount.text ="Target   "+ myScript.TargetCountDone + " / " + myScript.TargetCount;
         // This runs last, after the picture list and the timer text for the level have been filled
         // in.
         LevelMissionpage.mee.TasksinLevel(CurrentLevel);

@@ -3,12 +3,12 @@ using UnityEngine.UI;
 
 public class PlayArea : MonoBehaviour
 {
-    public static PlayArea mYScript;
+    public static PlayArea myScript;
 
     public Text Text_TargetCount;
 
     void Awake()
     {
-        mYScript = this;
+        myScript = this;
     }
 }

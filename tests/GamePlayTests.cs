@@ -23,7 +23,7 @@ public class GamePlayTests : GameTest
         Assert.Equal(110, tasks.LevelTime);
         Assert.InRange(GameTimerHandler.myScript.mf_LevelCompleteTimer, 108f, 110f);
         Assert.Contains("<color=#FF0000FF> 01 : 50</color>", page.MissionTime_txt.text);
-        Assert.Equal("Target   0 / 5", PlayArea.mYScript.Text_TargetCount.text);
+        Assert.Equal("Target   0 / 5", PlayArea.myScript.Text_TargetCount.text);
         Assert.Equal(new[] { page.Stag_image, page.Zebra_image, page.dino_image }, page.MyLevelMissionSprite);
         Assert.Same(slots[0], tasks.TickObj_Stag);
         Assert.Same(slots[1], tasks.TickObj_Zebra);
