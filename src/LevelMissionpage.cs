@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The gameplay scene's mission page: the time text, and one row per mission picture with the
-/// mission text that the menu left in MenuScript.TaskTextt.
+/// mission text that the menu left in MenuScript.TaskText.
 /// </summary>
 public class LevelMissionpage : MonoBehaviour
 {
@@ -36,7 +36,7 @@ public class LevelMissionpage : MonoBehaviour
             if (shown)
             {
                 Mission_images[i].sprite = MyLevelMissionSprite[i];
-                Mission_texts[i].text = MenuScript.TaskTextt[i];
+                Mission_texts[i].text = MenuScript.TaskText[i];
             }
         }
     }

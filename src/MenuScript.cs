@@ -34,7 +34,7 @@ public class MenuScript : MonoBehaviour {
 	private bool Is_MoveToMenu ;
 	//** Changing Environnment according to dinos**
 	public GameObject[] Dinosaurs;
-	public static int playedLevell=0;
+	public static int playedLevel=0;
 	public GameObject Sound_Button;
 	private bool ClickWork = true;
 	public static string MainGameScene = "GamePlay";
@@ -87,9 +87,9 @@ public class MenuScript : MonoBehaviour {
 		{
 			PlayerPrefs.SetInt(MyGameprefs.DinoInstructios, 0);
 		}
-		if(!PlayerPrefs.HasKey(MyGameprefs.Coinns))
+		if(!PlayerPrefs.HasKey(MyGameprefs.Coins))
 		{
-			PlayerPrefs.SetInt(MyGameprefs.Coinns, 0);
+			PlayerPrefs.SetInt(MyGameprefs.Coins, 0);
 		}
 		Is_MoveToDs = false;
         
@@ -302,7 +302,7 @@ public class MenuScript : MonoBehaviour {
 			else{
 				PlayerPrefs.SetInt (MyGameprefs.Current1Level, PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1));
 			}
-			// Must run before CheckTheme, which loads the next scene; TaskTextt and
+			// Must run before CheckTheme, which loads the next scene; TaskText and
 			// TotalTasksInlevels are static so they outlive the menu.
 			TasksinLevel(PlayerPrefs.GetInt (MyGameprefs.Current1Level));
             
@@ -497,9 +497,9 @@ public class MenuScript : MonoBehaviour {
 	{
 		// Adds to the saved total rather than setting it; the coin label is refreshed only when
 		// the menu page exists.
-		PlayerPrefs.SetInt(MyGameprefs.Coinns, PlayerPrefs.GetInt(MyGameprefs.Coinns)+coins);
+		PlayerPrefs.SetInt(MyGameprefs.Coins, PlayerPrefs.GetInt(MyGameprefs.Coins)+coins);
 		if (Menupage.mee) {
-			Menupage.CoinsTxt.GetComponent<Text> ().text = string.Empty + PlayerPrefs.GetInt (MyGameprefs.Coinns);
+			Menupage.CoinsTxt.GetComponent<Text> ().text = string.Empty + PlayerPrefs.GetInt (MyGameprefs.Coins);
 			
 		}
 	}
@@ -619,8 +619,8 @@ public class MenuScript : MonoBehaviour {
 		
 	}
 	
-	public void DinoSelection(int countt){
-		DinoCount = countt;
+	public void DinoSelection(int count){
+		DinoCount = count;
 		Debug.Log ("Diino count is::"+DinoCount);
 		// Assumes Dinosaurs holds at least 20 entries; shows only the selected one.
 		for (int i = 0; i <= 19 ;i++) {
@@ -687,14 +687,14 @@ public class MenuScript : MonoBehaviour {
 	}
 	
     public static int TotalTasksInlevels=0;
-    public static string[] TaskTextt = new string[4];
+    public static string[] TaskText = new string[4];
 	public Text[] Missions_level;
 
     
 	public Leveldata[] MissionsInLevel;
 	public  Text  Levelreward_txt;
 	public Image Level_imge;
-	private void TasksinLevel(int ccl)
+	private void TasksinLevel(int level)
 	{
 		print ("aaa");
 		TotalTasksInlevels = 0;
@@ -702,22 +702,22 @@ public class MenuScript : MonoBehaviour {
 			
 			// Level numbers are 1-based while MissionsInLevel is 0-based; each entry needs at
 			// least four MissionData strings.
-			Missions_level [i].text = myScript.MissionsInLevel [(ccl - 1)].MissionData [i];
+			Missions_level [i].text = myScript.MissionsInLevel [(level - 1)].MissionData [i];
             
 			// An empty mission string hides its row and is not counted, so TotalTasksInlevels
 			// ranges 0 to 4.
 			if (Missions_level [i].text == string.Empty) {
-				TaskTextt [i] = string.Empty;
+				TaskText [i] = string.Empty;
 				Missions_level [i].transform.parent.gameObject.SetActive (false);
 			} else {
 				Missions_level [i].transform.parent.gameObject.SetActive (true);
-				TaskTextt [i] = Missions_level [i].text;
+				TaskText [i] = Missions_level [i].text;
 				TotalTasksInlevels++;
 			}
             
 		}
 		// Reward grows 300 coins per level, e.g. level 4 shows 1200.
-		Levelreward_txt.text = "Level Reward <color=#FF0000FF> " + (ccl * 300) + "</color> coins";
+		Levelreward_txt.text = "Level Reward <color=#FF0000FF> " + (level * 300) + "</color> coins";
 	}
     
     
@@ -759,7 +759,7 @@ public class MyGameprefs : MonoBehaviour
 	public static string Unlockalldinos = "Unlockalldinos";
 	public static string LevelScore = "LevelScoreF";
 	public static string TotalScore = "TotalScoreG";
-	public static string Coinns = "coins";
+	public static string Coins = "coins";
     
 	public static string UnLckdLevels = "UnLckdLevelsH";
 	public static string LeftHandControls = "LeftHandControls";

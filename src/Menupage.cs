@@ -20,6 +20,6 @@ public class Menupage : MonoBehaviour
     // Shows the saved coins each time the menu opens.
     void OnEnable()
     {
-        CoinsTxt.GetComponent<Text>().text = string.Empty + PlayerPrefs.GetInt(MyGameprefs.Coinns);
+        CoinsTxt.GetComponent<Text>().text = string.Empty + PlayerPrefs.GetInt(MyGameprefs.Coins);
     }
 }

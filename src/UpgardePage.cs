@@ -64,7 +64,7 @@ public class UpgardePage : MonoBehaviour
         {
             return;
         }
-        if (PlayerPrefs.GetInt(MyGameprefs.Coinns) >= DinoPrice[count])
+        if (PlayerPrefs.GetInt(MyGameprefs.Coins) >= DinoPrice[count])
         {
             MenuScript.UpdateCoinsText(-DinoPrice[count]);
             PlayerPrefs.SetString(DinoKeys[count], "true");

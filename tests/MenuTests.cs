@@ -9,11 +9,11 @@ public class MenuTests : GameTest
     [Fact]
     public void Start_KeepsSavedProgress_WritesDefaults_AndOpensTheShutter()
     {
-        PlayerPrefs.SetInt(MyGameprefs.Coinns, 700);
+        PlayerPrefs.SetInt(MyGameprefs.Coins, 700);
         PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1, 7);
         Play.Load("Menu");
 
-        Assert.Equal(700, PlayerPrefs.GetInt(MyGameprefs.Coinns));
+        Assert.Equal(700, PlayerPrefs.GetInt(MyGameprefs.Coins));
         Assert.Equal("700", Menupage.CoinsTxt.GetComponent<Text>().text);
         Assert.Equal("false", PlayerPrefs.GetString(MyGameprefs.UnLckDino20));
         Assert.True(PlayerPrefs.HasKey(MyGameprefs.LeftHandControls));
@@ -125,17 +125,17 @@ public class MenuTests : GameTest
         Assert.Equal("false", PlayerPrefs.GetString(MyGameprefs.UnLckDino2));
         Play.Click(menu.Upgrade_Ui, "DinoBuy");
         Assert.True(menu.Nocash_Ui.activeSelf);
-        Assert.Equal(0, PlayerPrefs.GetInt(MyGameprefs.Coinns));
+        Assert.Equal(0, PlayerPrefs.GetInt(MyGameprefs.Coins));
 
         menu.Nocash_Ui.SetActive(false);
-        PlayerPrefs.SetInt(MyGameprefs.Coinns, 1500);
+        PlayerPrefs.SetInt(MyGameprefs.Coins, 1500);
         Play.Click(menu.Upgrade_Ui, "DinoBuy");
         Assert.False(menu.Nocash_Ui.activeSelf);
-        Assert.Equal(500, PlayerPrefs.GetInt(MyGameprefs.Coinns));
+        Assert.Equal(500, PlayerPrefs.GetInt(MyGameprefs.Coins));
         Assert.Equal("true", PlayerPrefs.GetString(MyGameprefs.UnLckDino2));
         Assert.True(menu.PlayBtn.activeSelf);
         Play.Click(menu.Upgrade_Ui, "DinoBuy");
-        Assert.Equal(500, PlayerPrefs.GetInt(MyGameprefs.Coinns));
+        Assert.Equal(500, PlayerPrefs.GetInt(MyGameprefs.Coins));
 
         Play.Click(menu.Upgrade_Ui, "DinoPlay");
         Assert.Equal(1, PlayerPrefs.GetInt(MyGameprefs.SelectedDino));
@@ -180,8 +180,8 @@ public class MenuTests : GameTest
         menu.BUttonClick(Button(menu.LevelSelection_Ui, "LevelPlay"));
         Assert.Equal(7, PlayerPrefs.GetInt(MyGameprefs.Current1Level));
         Assert.Contains(" 2100</color> coins", menu.Levelreward_txt.text);
-        Assert.Equal("Destroy 10 oil tankers", MenuScript.TaskTextt[0]);
-        Assert.Equal("", MenuScript.TaskTextt[2]);
+        Assert.Equal("Destroy 10 oil tankers", MenuScript.TaskText[0]);
+        Assert.Equal("", MenuScript.TaskText[2]);
         Assert.True(menu.Missions_level[1].transform.parent.gameObject.activeSelf);
         Assert.False(menu.Missions_level[2].transform.parent.gameObject.activeSelf);
         Assert.Equal(2, MenuScript.TotalTasksInlevels);
@@ -222,7 +222,7 @@ public class MenuTests : GameTest
         {
             Console.SetError(log);
         }
-        Assert.Equal(500, PlayerPrefs.GetInt(MyGameprefs.Coinns));
+        Assert.Equal(500, PlayerPrefs.GetInt(MyGameprefs.Coins));
         Assert.Equal("500", Menupage.CoinsTxt.GetComponent<Text>().text);
         Assert.Contains("AdManager: achievements", seen.ToString());
         Assert.Contains("AdManager: leaderboards", seen.ToString());
