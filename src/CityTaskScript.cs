@@ -110,7 +110,7 @@ public class CityTaskScript : MonoBehaviour
     /// Every element must be assigned, because a null entry throws partway through and leaves later
     /// markers off. An empty array does nothing.
     /// </summary>
-    void EnableGenratorRadars()
+    void EnableGeneratorRadars()
     {
         for (int i = 0; i < GenartorRadars.Length; i++)
             GenartorRadars[i].SetActive(true);
@@ -436,7 +436,7 @@ public class CityTaskScript : MonoBehaviour
 			TickObj_People = GamePlayScript.mee.MissionsObj_ui[1].gameObject;
 			TickObj_ElectrcBox = GamePlayScript.mee.MissionsObj_ui[2].gameObject;
             // The ElectrcBox goal uses the GenartorRadars markers.
-            EnableGenratorRadars();
+            EnableGeneratorRadars();
         }
 
         else if (CurrentLevel == 12) {

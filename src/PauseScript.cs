@@ -5,7 +5,7 @@ public class PauseScript : MonoBehaviour {
 
     public Toggle LeftHandToggle, rightHandToggle;
 
-    int controllsIndex;
+    int controlsIndex;
 
     void OnEnable () {
 
@@ -18,7 +18,7 @@ public class PauseScript : MonoBehaviour {
             LeftHandToggle.isOn = true;
             rightHandToggle.isOn = false;
             DinoController.UpdateJoystickPos();
-            controllsIndex = 1;
+            controlsIndex = 1;
 
         }
        else if (PlayerPrefs.GetInt(MyGameprefs.LeftHandControls) == 1)
@@ -27,17 +27,17 @@ public class PauseScript : MonoBehaviour {
             rightHandToggle.isOn = true;
             LeftHandToggle.isOn = false;
             DinoController.UpdateJoystickPos();
-            controllsIndex = 0;
+            controlsIndex = 0;
         }
     }
 
     public void ToggleChanged(bool newValue)
     {
         Debug.Log("int is in change control : " + PlayerPrefs.GetInt(MyGameprefs.LeftHandControls));
-        Debug.Log("Value : "+ controllsIndex);
-        // The layout chosen depends only on controllsIndex, which OnEnable sets to the other hand
+        Debug.Log("Value : "+ controlsIndex);
+        // The layout chosen depends only on controlsIndex, which OnEnable sets to the other hand
         // than the saved one and which flips on every call, so successive calls alternate.
-        if(  controllsIndex == 0)
+        if(  controlsIndex == 0)
         {
             
 
@@ -45,16 +45,16 @@ public class PauseScript : MonoBehaviour {
             rightHandToggle.isOn = false;
             LeftHandToggle.isOn = true;
             DinoController.UpdateJoystickPos();
-            controllsIndex = 1;
+            controlsIndex = 1;
         }
-       else  if (controllsIndex == 1)
+       else  if (controlsIndex == 1)
         {
           
             PlayerPrefs.SetInt(MyGameprefs.LeftHandControls, 1);
                 LeftHandToggle.isOn = false;
                 rightHandToggle.isOn = true;
             DinoController.UpdateJoystickPos();
-            controllsIndex = 0;
+            controlsIndex = 0;
 
         }
     }
