@@ -4,10 +4,9 @@ namespace UnityEngine
 {
     public class Rigidbody : Component
     {
-        public float mass = 1f;
         public Vector3 velocity;
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) =>
-            velocity += (mode == ForceMode.Impulse ? force : force * Time.deltaTime) / mass;
+            velocity += mode == ForceMode.Impulse ? force : force * Time.deltaTime;
     }
 }
